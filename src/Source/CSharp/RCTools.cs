@@ -756,9 +756,9 @@ namespace App {
 				ShowMissingInputMessage();
 			} else {
 				TotalTextBox.Text = calculator.ComputeSpeed(RateTextBox.Text, YearsTextBox.Text, PrincipalTextBox.Text);
-			}
-			if (DiscountCheckBox.Checked) {
-				TotalTextBox.Text = System.Convert.ToString(double.Parse(TotalTextBox.Text) - double.Parse(TotalTextBox.Text) / 100d * 10d);
+				if (DiscountCheckBox.Checked) {
+					TotalTextBox.Text = System.Convert.ToString(double.Parse(TotalTextBox.Text) - double.Parse(TotalTextBox.Text) / 100d * 10d);
+				}
 			}
 			FirstInputTextBox.Text = PrincipalTextBox.Text;
 			SecondInputTextBox.Text = YearsTextBox.Text;
@@ -828,11 +828,11 @@ namespace App {
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Hand;
 		}
 		private void OnAboutMenuClick(object sender, System.EventArgs e) {
-			System.Windows.Forms.Form dialog = new TextDialog(this);
+			System.Windows.Forms.Form dialog = new AboutForm(this);
 			dialog.ShowDialog();
 		}
 		private void OnUserGuideMenuClick(object sender, System.EventArgs e) {
-			System.Windows.Forms.Form dialog = new AboutForm(this);
+			System.Windows.Forms.Form dialog = new TextDialog(this);
 			dialog.ShowDialog();
 		}
 		private void OnDownloadMenuClick(object sender, System.EventArgs e) {

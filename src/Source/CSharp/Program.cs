@@ -1,0 +1,8 @@
+namespace App {
+	internal static class Program {
+		[System.STAThread]
+		static void Main() {
+			System.Windows.Forms.Application.Run(new MainForm());
+		}
+	}
+}
