@@ -822,16 +822,13 @@ namespace App {
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Hand;
 		}
 		private void OnAboutMenuClick(object sender, System.EventArgs e) {
-			System.Windows.Forms.Form dialog = new AboutForm(this);
-			dialog.ShowDialog();
+			new AboutForm(this).ShowDialog();
 		}
 		private void OnUserGuideMenuClick(object sender, System.EventArgs e) {
-			System.Windows.Forms.Form dialog = new TextDialog(this);
-			dialog.ShowDialog();
+			new TextDialog(this).ShowDialog();
 		}
 		private void OnDownloadMenuClick(object sender, System.EventArgs e) {
-			System.Windows.Forms.Form dialog = new DownloadForm(this);
-			dialog.ShowDialog();
+			new DownloadForm(this).ShowDialog();
 		}
 		private void ShowMissingInputMessage() {
 			System.Windows.Forms.MessageBox.Show(StringDecoder.Decode(""), StringDecoder.Decode(""));
