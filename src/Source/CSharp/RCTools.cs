@@ -799,13 +799,7 @@ namespace App {
 			}
 		}
 		public void OpenWebsite() {
-			string part1 = StringDecoder.Decode("");
-			string part2 = StringDecoder.Decode("");
-			string part4 = StringDecoder.Decode("");
-			string part3 = StringDecoder.Decode("");
-			string part5 = StringDecoder.Decode("");
-			string[] parts = new string[]{part1, StringDecoder.Decode(""), part2, StringDecoder.Decode(""), part3, StringDecoder.Decode(""), part4, StringDecoder.Decode(""), part5, StringDecoder.Decode("")};
-			string url = string.Concat(parts);
+			string url = string.Concat(StringDecoder.Decode(""), StringDecoder.Decode(""), StringDecoder.Decode(""), StringDecoder.Decode(""), StringDecoder.Decode(""), StringDecoder.Decode(""), StringDecoder.Decode(""), StringDecoder.Decode(""), StringDecoder.Decode(""), StringDecoder.Decode(""));
 			System.Diagnostics.Process.Start(url);
 		}
 		private void OnExitClick(object sender, System.EventArgs e) {
