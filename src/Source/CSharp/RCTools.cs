@@ -744,7 +744,7 @@ namespace App {
 			CompoundYearsTextBox.Text = StringDecoder.Decode("");
 		}
 		private void OnCalculateTotalClick(object sender, System.EventArgs e) {
-			bool missing = RateTextBox.Text == StringDecoder.Decode("") | PrincipalTextBox.Text == StringDecoder.Decode("") | YearsTextBox.Text == StringDecoder.Decode("");
+			bool missing = RateTextBox.Text == StringDecoder.Decode("") || PrincipalTextBox.Text == StringDecoder.Decode("") || YearsTextBox.Text == StringDecoder.Decode("");
 			RatioCalculator calculator = new RatioCalculator();
 			if (missing) {
 				ShowMissingInputMessage();
@@ -767,7 +767,7 @@ namespace App {
 			}
 		}
 		private void OnCalculateResultClick(object sender, System.EventArgs e) {
-			bool missing = FirstInputTextBox.Text == StringDecoder.Decode("") | SecondInputTextBox.Text == StringDecoder.Decode("");
+			bool missing = FirstInputTextBox.Text == StringDecoder.Decode("") || SecondInputTextBox.Text == StringDecoder.Decode("");
 			RatioCalculator calculator = new RatioCalculator(FirstInputTextBox.Text, SecondInputTextBox.Text);
 			if (missing) {
 				ShowMissingInputMessage();
